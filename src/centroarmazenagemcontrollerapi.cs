@@ -333,4 +333,85 @@ namespace GeneXus.Programs {
       private GXBaseCollection<SdtMessages_Message> aP7_Messages ;
    }
 
+   public class centroarmazenagemcontrollerapi__default : DataStoreHelperBase
+   {
+      protected string conditional_P001H3( long AV14CentroArmazenagemID ,
+                                           string AV13CentroArmazenagemModel__Centroarmazenagemdescricao ,
+                                           short AV13CentroArmazenagemModel__Centroarmazenagemsituacao ,
+                                           DateTime AV13CentroArmazenagemModel__Centroarmazenagemdatacadastro ,
+                                           string AV26SortBy ,
+                                           string AV27SortDirection )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         string scmdbuf;
+         scmdbuf = "SELECT CentroArmazenagemDataCadastro, CentroArmazenagemSituacao, CentroArmazenagemDescricao, CentroArmazenagemID, COUNT(*) OVER () AS GXC1 FROM CentroArmazenagem";
+         if ( ! (0==AV14CentroArmazenagemID) )
+         {
+            AddWhere(sWhereString, "(CentroArmazenagemID = $1)");
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV13CentroArmazenagemModel__Centroarmazenagemdescricao)) )
+         {
+            AddWhere(sWhereString, "(CentroArmazenagemDescricao = $2)");
+         }
+         if ( ! (0==AV13CentroArmazenagemModel__Centroarmazenagemsituacao) )
+         {
+            AddWhere(sWhereString, "(CentroArmazenagemSituacao = $3)");
+         }
+         if ( ! (DateTime.MinValue==AV13CentroArmazenagemModel__Centroarmazenagemdatacadastro) )
+         {
+            AddWhere(sWhereString, "(CentroArmazenagemDataCadastro = $4::date)");
+         }
+         scmdbuf += sWhereString;
+         if ( ( StringUtil.StrCmp(AV26SortBy, "CentroArmazenagemDescricao") == 0 ) || ( StringUtil.StrCmp(AV26SortBy, "CentroArmazenagemSituacao") == 0 ) || ( StringUtil.StrCmp(AV26SortBy, "CentroArmazenagemDataCadastro") == 0 ) )
+         {
+            scmdbuf += " ORDER BY " + StringUtil.RTrim( AV26SortBy);
+         }
+         else
+         {
+            scmdbuf += " ORDER BY CentroArmazenagemID";
+         }
+         if ( StringUtil.StrCmp(AV27SortDirection, "DESC") == 0 )
+         {
+            scmdbuf += " DESC";
+         }
+         return scmdbuf ;
+      }
+
+      public override string getStatement( int cursor ,
+                                           Object [] dynConstraints )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                     return conditional_P001H3((long)dynConstraints[0] , (string)dynConstraints[1] , (short)dynConstraints[2] , (DateTime)dynConstraints[3] , (string)dynConstraints[8] , (string)dynConstraints[9] );
+         }
+         /* P001H4 */
+         return "SELECT CentroArmazenagemID FROM CentroArmazenagem WHERE CentroArmazenagemID = $1" ;
+      }
+
+      public override void getResults( int cursor ,
+                                       GxFieldGetter rslt ,
+                                       Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((DateTime[]) buf[0])[0] = rslt.getGXDate(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((short[]) buf[2])[0] = rslt.getShort(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  ((long[]) buf[6])[0] = rslt.getLong(4);
+                  ((int[]) buf[7])[0] = rslt.getInt(5);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+         }
+      }
+
+   }
+
 }
