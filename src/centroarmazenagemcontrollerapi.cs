@@ -248,6 +248,7 @@ namespace GeneXus.Programs {
             {
                context.RollbackDataStores("centroarmazenagemcontrollerapi",pr_default);
             }
+            AV17Messages = AV11CentroArmazenagem.GetMessages();
             break;
          }
          pr_default.close(1);

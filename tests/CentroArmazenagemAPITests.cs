@@ -123,5 +123,12 @@ public class CentroArmazenagemAPITests
       Assert.Equal(new[] { ids[0] }, Ids());
       Excluir(ids[1] + 1);
       Assert.Equal(new[] { ids[0] }, Ids());
+      GxContext context = new GxContext();
+      SdtCentroArmazenagem centro = new SdtCentroArmazenagem(context);
+      centro.Load(ids[1]);
+      Assert.False(centro.Success());
+      centro.Load(ids[0]);
+      Assert.True(centro.Success());
+      context.CloseConnections();
    }
 }

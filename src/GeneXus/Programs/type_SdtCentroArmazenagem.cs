@@ -52,6 +52,7 @@ namespace GeneXus.Programs {
 
       public void Load( long AV5CentroArmazenagemID )
       {
+         AV8Messages.Clear();
          gxTv_SdtCentroArmazenagem_Centroarmazenagemid = AV5CentroArmazenagemID;
          /* Using cursor BC00012 */
          pr_default.execute(0, new Object[] {gxTv_SdtCentroArmazenagem_Centroarmazenagemid});
@@ -70,6 +71,7 @@ namespace GeneXus.Programs {
 
       public void Save( )
       {
+         AV8Messages.Clear();
          gxTv_SdtCentroArmazenagem_Centroarmazenagemdatacadastro = DateTime.Today;
          /* Using cursor BC00013 */
          pr_default.execute(1, new Object[] {gxTv_SdtCentroArmazenagem_Centroarmazenagemdescricao, gxTv_SdtCentroArmazenagem_Centroarmazenagemsituacao, gxTv_SdtCentroArmazenagem_Centroarmazenagemdatacadastro});
@@ -79,6 +81,7 @@ namespace GeneXus.Programs {
 
       public void Update( )
       {
+         AV8Messages.Clear();
          /* Using cursor BC00014: what was not assigned goes as null and keeps its stored value */
          pr_default.execute(2, new Object[] {gxTv_SdtCentroArmazenagem_Centroarmazenagemid, (gxTv_SdtCentroArmazenagem_Centroarmazenagemdescricao_Isdirty ? gxTv_SdtCentroArmazenagem_Centroarmazenagemdescricao : null), (gxTv_SdtCentroArmazenagem_Centroarmazenagemsituacao_Isdirty ? gxTv_SdtCentroArmazenagem_Centroarmazenagemsituacao : null)});
          if ( pr_default.getStatus(2) == 101 )
